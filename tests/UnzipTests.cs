@@ -1,0 +1,30 @@
+using System;
+using System.IO;
+using pribeTra.Tools;
+using Xunit;
+
+namespace pribeTra.Tests
+{
+    public class UnzipTests
+    {
+        [Fact]
+        public void UnzipFilesUnpacksAPasswordProtectedZipIntoAFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+
+            string[] files = Unzip.UnzipFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "dos.zip"), folder, "clave-unzip");
+
+            Assert.Equal(new[] { "uno.txt", "sub/dos.txt" }, files);
+            Assert.Equal("primero", File.ReadAllText(Path.Combine(folder, "uno.txt")));
+            Assert.Equal("segundo", File.ReadAllText(Path.Combine(folder, "sub", "dos.txt")));
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void UnzipFilesGivesNullForAZipThatDoesNotExist()
+        {
+            Assert.Null(Unzip.UnzipFiles(Path.Combine(Path.GetTempPath(), "no-existe.zip"), Path.GetTempPath(), "clave-unzip"));
+        }
+    }
+}
