@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using pribeTra.RN;
 using Xunit;
@@ -6,6 +7,39 @@ namespace pribeTra.Tests
 {
     public class EDocumentoTests
     {
+        private static readonly string BaseDirectory = AppDomain.CurrentDomain.BaseDirectory;
+
+        private static string Data(string name)
+        {
+            return Path.Combine(BaseDirectory, "data", name);
+        }
+
+        [Fact]
+        public void EDocumentoXmlRendersTheDocumentToAPage()
+        {
+            Environment.CurrentDirectory = BaseDirectory;
+            var documento = new EDocumento();
+
+            documento.EDocumentoXml(Data("factura.xml"));
+
+            Assert.Equal(Path.Combine(Path.GetTempPath(), "factura.html"), documento.GetNameFileHTML());
+            string page = File.ReadAllText(documento.GetNameFileHTML());
+            Assert.Contains("Talleres Ibéricos", page);
+            Assert.Contains("123.45", page);
+        }
+
+        [Fact]
+        public void EDocumentoXmlRejectsWhatItCannotRender()
+        {
+            Environment.CurrentDirectory = BaseDirectory;
+            var notXml = Assert.Throws<Exception>(() => new EDocumento().EDocumentoXml(Data("dos.zip")));
+            Assert.StartsWith("El documento Babel no tiene estructura XML", notXml.Message);
+
+            Environment.CurrentDirectory = Path.GetTempPath();
+            var noStylesheet = Assert.Throws<Exception>(() => new EDocumento().EDocumentoXml(Data("factura.xml")));
+            Assert.Equal("Error al cargar la plantilla xslt", noStylesheet.Message);
+        }
+
         [Fact]
         public void GenerarHTMLFromPdfWritesTheEmbedPageAndDeleteRemovesIt()
         {

@@ -69,7 +69,7 @@ namespace pribeTra.RN
             // The stylesheet path depends on the process working directory, not the executable's
             // folder.
             nameFileXsl = Environment.CurrentDirectory;
-            nameFileXsl = nameFileXsl + ".\\xsl\\SageBag.xsl";
+            nameFileXsl = Path.Combine(nameFileXsl, "xsl", "SageBag.xsl");
 
                       
             GenerarHTML(nameFileXsl);
