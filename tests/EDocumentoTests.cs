@@ -41,6 +41,26 @@ namespace pribeTra.Tests
         }
 
         [Fact]
+        public void EDocumentoOpensAPasswordProtectedZip()
+        {
+            Environment.CurrentDirectory = BaseDirectory;
+
+            var documento = new EDocumento(Data("documento-babel.zip"));
+
+            Assert.Equal(Path.Combine(Path.GetTempPath(), "documento-babel.html"), documento.GetNameFileHTML());
+            Assert.Contains("Ferreteria Norte", File.ReadAllText(documento.GetNameFileHTML()));
+            documento.Delete();
+        }
+
+        [Fact]
+        public void EDocumentoRefusesAZipWithAnotherPassword()
+        {
+            Environment.CurrentDirectory = BaseDirectory;
+            File.Delete(Path.Combine(Path.GetTempPath(), "uno.xml"));
+            Assert.Throws<Exception>(() => new EDocumento(Data("dos.zip")));
+        }
+
+        [Fact]
         public void GenerarHTMLFromPdfWritesTheEmbedPageAndDeleteRemovesIt()
         {
             string pdf = Path.Combine(Path.GetTempPath(), "edocumento-prueba.pdf");

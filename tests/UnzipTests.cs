@@ -15,8 +15,8 @@ namespace pribeTra.Tests
 
             string[] files = Unzip.UnzipFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "dos.zip"), folder, "clave-unzip");
 
-            Assert.Equal(new[] { "uno.txt", "sub/dos.txt" }, files);
-            Assert.Equal("primero", File.ReadAllText(Path.Combine(folder, "uno.txt")));
+            Assert.Equal(new[] { "uno.xml", "sub/dos.txt" }, files);
+            Assert.Equal("<uno>primero</uno>", File.ReadAllText(Path.Combine(folder, "uno.xml")));
             Assert.Equal("segundo", File.ReadAllText(Path.Combine(folder, "sub", "dos.txt")));
             Directory.Delete(folder, true);
         }

@@ -28,7 +28,7 @@ namespace pribeTra.RN
             // Only the first unpacked file is treated as the document; any others stay in the temp
             // folder.
             string[] files = Tools.Unzip.UnzipFiles(nameFile, Path.GetTempPath(), passwordBabel.GetPassword());
-            EDocumentoXml(files[0]);
+            EDocumentoXml(Path.GetTempPath() + files[0]);
         }
 
         private void Inicializa()
