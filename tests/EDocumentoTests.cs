@@ -61,6 +61,12 @@ namespace pribeTra.Tests
         }
 
         [Fact]
+        public void FormatoFechaGivesDayMonthYear()
+        {
+            Assert.Equal("15/03/24", new EDocumento().FormatoFecha("D240315"));
+        }
+
+        [Fact]
         public void GenerarHTMLFromPdfWritesTheEmbedPageAndDeleteRemovesIt()
         {
             string pdf = Path.Combine(Path.GetTempPath(), "edocumento-prueba.pdf");

@@ -108,10 +108,9 @@ namespace pribeTra.RN
         /// <returns>devuelve formato dd/mm/yy</returns>
         public string FormatoFecha(string fecha)
         {
-            // Takes day from the last two characters, month from index 6 and year from index 1, so
-            // "D240315" gives "15/03/24"; input shorter than 8 characters throws
-            // ArgumentOutOfRangeException.
-            return (fecha.Substring(fecha.Length - 2, 2) + "/" + fecha.Substring(6, 2) + "/" + fecha.Substring(1, 2));
+            // Takes day from the last two characters, month from index 3 and year from index 1, so
+            // "D240315" gives "15/03/24".
+            return (fecha.Substring(fecha.Length - 2, 2) + "/" + fecha.Substring(3, 2) + "/" + fecha.Substring(1, 2));
         }
 
         private string GenerarHTML(string nameFileXSL)
