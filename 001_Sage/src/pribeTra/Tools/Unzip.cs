@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Runtime.InteropServices;
 
 
@@ -63,6 +64,7 @@ namespace pribeTra.Tools
             ZIPENTRY zee = new ZIPENTRY();
             String nomeArq;
             String[] arquivos = null;
+            String carpeta = Path.GetFullPath(Path.Combine(Environment.CurrentDirectory, dirBase)).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 
             UnzipOpenFileA(ref hUnzip, zipFile, password);
             zee.Index = -1;
@@ -87,6 +89,8 @@ namespace pribeTra.Tools
                 zee.Index = i;
                 UnzipGetItemA(hUnzip, ref zee);
                 nomeArq = zee.Name;
+                // An entry whose name leads outside the base directory is not unpacked and its place stays null.
+                if (!Path.GetFullPath(Path.Combine(carpeta, nomeArq)).StartsWith(carpeta)) continue;
                 arquivos[i] = nomeArq;
                 UnzipItemToFileA(hUnzip, nomeArq, ref zee);
             }
