@@ -28,6 +28,7 @@ namespace pribeTra.RN
             // Only the first unpacked file is treated as the document; any others stay in the temp
             // folder.
             string[] files = Tools.Unzip.UnzipFiles(nameFile, Path.GetTempPath(), passwordBabel.GetPassword());
+            if (files == null) throw new Exception("El documento Babel no se puede descomprimir");
             EDocumentoXml(Path.GetTempPath() + files[0]);
         }
 
