@@ -60,21 +60,21 @@ namespace pribeTra.Tools
         /// <returns>List of uncompressed files</returns>
         public static string[] UnzipFiles(string zipFile, string dirBase, string password)
         {
-            IntPtr hUnzip = (IntPtr)0;
-            ZIPENTRY zee = new ZIPENTRY();
+            IntPtr hUnzip = IntPtr.Zero;
+            ZIPENTRY zipEntry = new ZIPENTRY();
             String nomeArq;
             String[] arquivos = null;
             String carpeta = Path.GetFullPath(Path.Combine(Environment.CurrentDirectory, dirBase)).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 
             UnzipOpenFileA(ref hUnzip, zipFile, password);
-            zee.Index = -1;
+            zipEntry.Index = -1;
 
 
             if (dirBase!="") UnzipSetBaseDir(hUnzip, dirBase);
 
 
-            UnzipGetItemA(hUnzip, ref zee);
-            int items = zee.Index;
+            UnzipGetItemA(hUnzip, ref zipEntry);
+            int items = zipEntry.Index;
             if (items > 0)
             {
                 arquivos = new String[items];                
@@ -86,13 +86,13 @@ namespace pribeTra.Tools
             }
             for (int i = 0; i < items; i++)
             {
-                zee.Index = i;
-                UnzipGetItemA(hUnzip, ref zee);
-                nomeArq = zee.Name;
+                zipEntry.Index = i;
+                UnzipGetItemA(hUnzip, ref zipEntry);
+                nomeArq = zipEntry.Name;
                 // An entry whose name leads outside the base directory is not unpacked and its place stays null.
                 if (!Path.GetFullPath(Path.Combine(carpeta, nomeArq)).StartsWith(carpeta)) continue;
                 arquivos[i] = nomeArq;
-                UnzipItemToFileA(hUnzip, nomeArq, ref zee);
+                UnzipItemToFileA(hUnzip, nomeArq, ref zipEntry);
             }
 
             UnzipClose(hUnzip);            
