@@ -50,11 +50,11 @@ namespace Sage.SP.Windows.Forms.Controls.SageLook
 
             var cp = ts.ContentPanel;
 
-            var bth = new ToolStripHelper(bp);
-            var toh = new ToolStripHelper(tp);
-            var lth = new ToolStripHelper(lp);
-            var rth = new ToolStripHelper(rp);
-            var cth = new ToolStripHelper(cp);
+            new ToolStripHelper(bp);
+            new ToolStripHelper(tp);
+            new ToolStripHelper(lp);
+            new ToolStripHelper(rp);
+            new ToolStripHelper(cp);
         }
 
     }
