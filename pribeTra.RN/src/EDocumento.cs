@@ -69,8 +69,7 @@ namespace pribeTra.RN
 
             // The stylesheet path depends on the process working directory, not the executable's
             // folder.
-            nameFileXsl = Environment.CurrentDirectory;
-            nameFileXsl = Path.Combine(nameFileXsl, "xsl", "SageBag.xsl");
+            nameFileXsl = Path.Combine(Environment.CurrentDirectory, "xsl", "SageBag.xsl");
 
                       
             GenerarHTML(nameFileXsl);
