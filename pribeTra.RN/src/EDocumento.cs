@@ -175,8 +175,8 @@ namespace pribeTra.RN
             // Set so Delete later removes the PDF along with its HTML page.
             nameFileSigned = nameFilePdf;
 
-            string mm = "<EMBED SRC='" + nameFilePdf + "' width=" + ancho + " height=" + alto + " HREF= '" + nameFilePdf + "' >";
-            byte[] msg = System.Text.Encoding.Default.GetBytes(mm);
+            string html = "<EMBED SRC='" + nameFilePdf + "' width=" + ancho + " height=" + alto + " HREF= '" + nameFilePdf + "' >";
+            byte[] msg = System.Text.Encoding.Default.GetBytes(html);
 
             myWriter.Write(msg, 0, msg.Length);
 
